@@ -173,20 +173,15 @@ int GetPrivateProfileString(
             trim(&value, &len);
         }
     }
-    if (size <= 0)
-        len = 0;
-    else if (len > (size_t)size - 1)
+    if (len > (size_t)size - 1)
     {
         len = size - 1;
         /* Cut at a character, not inside one. */
         while (len > 0 && (value[len] & 0xC0) == 0x80)
             len--;
     }
-    if (size > 0)
-    {
-        memcpy(retVal, value, len);
-        retVal[len] = '\0';
-    }
+    memcpy(retVal, value, len);
+    retVal[len] = '\0';
     free_lines(&lines);
     return (int)len;
 }
