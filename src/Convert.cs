@@ -65,12 +65,17 @@ namespace refsnd
                 s = "";
             }
 
+            // A value longer than its field is cut, a whole character at a time, to fit its bytes.
+            while (Encoding.Default.GetBytes(s).Length > length)
+            {
+                s = s.Substring(0, s.Length - (char.IsLowSurrogate(s[s.Length - 1]) ? 2 : 1));
+            }
+
             //全角文字の数
             int blen = Encoding.Default.GetBytes(s).Length - s.Length;
             // Padding is counted in bytes of Encoding.Default, not in chars. Example: a 5-char
             // name holding 3 two-byte chars is 8 bytes, so blen is 3 and it pads to 17 chars,
-            // giving 20 bytes. A value already longer than the field is not truncated, and if
-            // length - blen is negative PadRight throws.
+            // giving 20 bytes.
             return s.PadRight(length - blen, ' ');
         }
 

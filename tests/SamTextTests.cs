@@ -84,6 +84,17 @@ namespace refsnd.Tests
         }
 
         [Fact]
+        public void ValueLongerThanItsFieldIsCutToItsBytes()
+        {
+            string record = BaseRecord(new Basic { Version = "001", Name = new string('ア', 20), SSN = "1234567890123" });
+
+            byte[] bytes = Encoding.Default.GetBytes(record);
+            Assert.Equal(5389, bytes.Length);
+            Assert.StartsWith("アア", Encoding.Default.GetString(bytes, 36, 20));
+            Assert.Equal("1234567890123", Encoding.Default.GetString(bytes, 56, 13));
+        }
+
+        [Fact]
         public void AttachmentRecordsAreJoinedByOneNewline()
         {
             var files = new List<AddFile>();
