@@ -59,7 +59,7 @@ namespace refsnd
                     // With secondsToWait of 0 there is no pause between attempts, so the retry
                     // loop runs continuously.
                     if (secondsToWait != 0)
-                        new ManualResetEvent(false).WaitOne(1000);
+                        using (var wait = new ManualResetEvent(false)) wait.WaitOne(1000);
                 }
             }
 
