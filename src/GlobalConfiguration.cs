@@ -102,7 +102,7 @@ namespace refsnd
 
 
             // <セクション名>の指定したキーのノードを取得する
-            XmlNode targetNode = xmlDoc.SelectSingleNode(string.Format("//{0}/add[@key='{1}']", sectionName, key));
+            XmlNode targetNode = xmlDoc.SelectSingleNode(string.Format("//{0}/add[@key={1}{2}{1}]", sectionName, key.Contains("'") ? "\"" : "'", key));
 
 
             if (targetNode != null)
@@ -186,7 +186,7 @@ namespace refsnd
             xmlDoc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
 
             //<セクション名>の指定したキーのノードを取得する
-            XmlNode targetNode = xmlDoc.SelectSingleNode(string.Format("//{0}/add[@key='{1}']", sectionName, key));
+            XmlNode targetNode = xmlDoc.SelectSingleNode(string.Format("//{0}/add[@key={1}{2}{1}]", sectionName, key.Contains("'") ? "\"" : "'", key));
 
             if (targetNode != null)
             {
