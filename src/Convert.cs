@@ -23,9 +23,6 @@ namespace refsnd
             // byte length in the base record, so changing one shifts every later field in
             // MakebaseFile.
             BasicSAM basicSAM = new BasicSAM();
-            // This local is never read; the referral number is converted from basic.ReferralNo
-            // below.
-            ReferralNo referralNo = new ReferralNo();
 
             basicSAM.Version = ToSamData(basic.Version, 3);
             basicSAM.ReferralNo = ToSAMClass(basic.ReferralNo);
