@@ -138,11 +138,8 @@ namespace refsnd
         private StringBuilder MakePatientStatus(PatientStatus status)
         {
 
-            // This instance is replaced by the result of ToSAMClass in the next steps.
-            PatientStatusSAM patientStatusSAM = new PatientStatusSAM();
-
             StringBuilder sb = new StringBuilder();
-            patientStatusSAM = Convert.ToSAMClass(status);
+            PatientStatusSAM patientStatusSAM = Convert.ToSAMClass(status);
 
             sb.Append(patientStatusSAM.DiagnosisCd);                //ICD10コード
             sb.Append(patientStatusSAM.OfficeCd);                   //診療科
@@ -158,10 +155,8 @@ namespace refsnd
         /// </summary>
         private StringBuilder MakeReferralRequest(ReferralRequest request)
         {
-            ReferralRequestSAM referralRequestSAM = new ReferralRequestSAM();
-
             StringBuilder sb = new StringBuilder();
-            referralRequestSAM = Convert.ToSAMClass(request);
+            ReferralRequestSAM referralRequestSAM = Convert.ToSAMClass(request);
 
             sb.Append(referralRequestSAM.PatientStatusCd);          //患者区分
             sb.Append(referralRequestSAM.ReferralReasonCd);         //紹介理由区分　STEP2
