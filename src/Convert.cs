@@ -103,11 +103,10 @@ namespace refsnd
         /// <returns></returns>
         public static string ToSamData(int i, int length)
         {
-            string wIkstring = i.ToString();
             // Numbers are zero-filled on the left, for example 7 with width 4 gives "0007". A
             // negative number keeps its sign, and a value with more digits than the width is not
             // cut.
-            return wIkstring.PadLeft(length, '0');
+            return i.ToString().PadLeft(length, '0');
 
         }
 
@@ -119,9 +118,8 @@ namespace refsnd
         /// <returns></returns>
         public static string ToSamData(int length)
         {
-            string wIkstring = "";
             // Builds a field of only spaces, used where no source value exists.
-            return wIkstring.PadRight(length, ' ');
+            return "".PadRight(length, ' ');
 
         }
 
