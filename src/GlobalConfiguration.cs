@@ -92,8 +92,6 @@ namespace refsnd
         /// <returns>設定値</returns>
         public static string SetValueBySectionNameAndKey(string sectionName, string key, string value)
         {
-            string str = string.Empty;
-
             //XmlDocumentを使ってconfigファイルをロードする
             XmlDocument xmlDoc = new XmlDocument();
             // The config file is edited directly as XML, because ConfigurationManager gives
@@ -136,9 +134,7 @@ namespace refsnd
 
             // Reading back after RefreshSection returns what actually took effect, which is an
             // empty string if the add failed.
-            str = GetValueBySectionNameAndKey(sectionName, key);
-
-            return str;
+            return GetValueBySectionNameAndKey(sectionName, key);
         }
 
         #endregion
