@@ -28,14 +28,14 @@ namespace refsnd
         {
 
             //上限を設定
-            int i = 255;
+            int size = 255;
 
             //文字列格納
-            StringBuilder retVal = new StringBuilder(i);
+            StringBuilder retVal = new StringBuilder(size);
 
             // Values longer than 254 characters are cut off, because the buffer holds 255
             // characters including the terminator. A missing key returns an empty string.
-            GetPrivateProfileString(Section, Key, "", retVal, i, iniPath);
+            GetPrivateProfileString(Section, Key, "", retVal, size, iniPath);
 
             return retVal.ToString();
         }
